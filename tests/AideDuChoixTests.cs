@@ -66,15 +66,16 @@ public class AideDuChoixTests : IDisposable
 	[Fact]
 	public void DetailsMenuShowsSelectedSpeciesOrNothing()
 	{
+		string[] champs = { "lblNom", "lblPerennite", "lblPrecoce", "lblEte" };
 		frmResults r = Results(0, 0, 0, 0, 0);
 		ListViewItem dactyle = Items(r, "lvPossible")[0];
 		dactyle.Focused = true;
 		dactyle.Selected = true;
 		r.Menu.MenuItems[1].PerformClick();
 		Form d = Application.OpenForms.OfType<frmDetails>().Last();
-		Assert.Equal("Dactyle 5 ans et + précoce très bonne", string.Join(" ", new[] { "lblNom", "lblPerennite", "lblPrecoce", "lblEte" }.Select(n => d.Controls[n].Text)));
+		Assert.Equal("Dactyle 5 ans et + précoce très bonne", string.Join(" ", champs.Select(n => d.Controls[n].Text)));
 		Results(0, 0, 0, 0, 0).Menu.MenuItems[1].PerformClick();
 		d = Application.OpenForms.OfType<frmDetails>().Last();
-		Assert.Equal("", string.Concat(new[] { "lblNom", "lblPerennite", "lblPrecoce", "lblEte" }.Select(n => d.Controls[n].Text)));
+		Assert.Equal("", string.Concat(champs.Select(n => d.Controls[n].Text)));
 	}
 }
